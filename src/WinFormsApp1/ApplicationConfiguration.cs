@@ -12,9 +12,8 @@ namespace WinFormsApp1
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // System-aware scaling uses the primary display DPI at startup and does not rescale
-            // per monitor.
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
+            // .NET Framework 4.8 has no Application.SetHighDpiMode, so the process keeps the
+            // default DPI awareness.
         }
     }
 }

@@ -188,7 +188,7 @@ namespace WinFormsApp1
             textBox物件名.BackColor = SystemColors.Menu;
             textBox物件名.Location = new Point(33, 153);
             textBox物件名.Name = "textBox物件名";
-            textBox物件名.PlaceholderText = "物件名を入力してください";
+            // textBox物件名.PlaceholderText = "物件名を入力してください"; (.NET Framework 4.8 has no PlaceholderText)
             textBox物件名.Size = new Size(195, 27);
             textBox物件名.TabIndex = 38;
             toolTip1.SetToolTip(textBox物件名, "集計表に記載されます(空白可)");
@@ -198,7 +198,7 @@ namespace WinFormsApp1
             textBox天候.BackColor = SystemColors.Menu;
             textBox天候.Location = new Point(33, 257);
             textBox天候.Name = "textBox天候";
-            textBox天候.PlaceholderText = "天候を入力してください";
+            // textBox天候.PlaceholderText = "天候を入力してください"; (.NET Framework 4.8 has no PlaceholderText)
             textBox天候.Size = new Size(195, 27);
             textBox天候.TabIndex = 39;
             toolTip1.SetToolTip(textBox天候, "集計表に記載されます(空白可)");
@@ -208,7 +208,7 @@ namespace WinFormsApp1
             textBox作成者.BackColor = SystemColors.Menu;
             textBox作成者.Location = new Point(33, 306);
             textBox作成者.Name = "textBox作成者";
-            textBox作成者.PlaceholderText = "作成者を入力してください";
+            // textBox作成者.PlaceholderText = "作成者を入力してください"; (.NET Framework 4.8 has no PlaceholderText)
             textBox作成者.Size = new Size(195, 27);
             textBox作成者.TabIndex = 40;
             toolTip1.SetToolTip(textBox作成者, "集計表に記載されます(空白可)");
@@ -302,7 +302,7 @@ namespace WinFormsApp1
             textBox測定日.BackColor = SystemColors.Menu;
             textBox測定日.Location = new Point(33, 207);
             textBox測定日.Name = "textBox測定日";
-            textBox測定日.PlaceholderText = "測定日を入力してください";
+            // textBox測定日.PlaceholderText = "測定日を入力してください"; (.NET Framework 4.8 has no PlaceholderText)
             textBox測定日.Size = new Size(195, 27);
             textBox測定日.TabIndex = 50;
             toolTip1.SetToolTip(textBox測定日, "集計表に記載されます(空白可)");

@@ -394,6 +394,7 @@ namespace WinFormsApp1
                             cell_freq = getCol(values, "周波数(MHz)");
                             cell_level = getCol(values, "レベル(dBμV)");
                             cell_mer = getCol(values, "C/N(dB)");
+                            cell_ber = getCol(values, "BER");
                             bGetAll = true;
                         }
                         else if (values[0] == "日付" && DateTime.TryParse(values[1],out _))
@@ -453,9 +454,10 @@ namespace WinFormsApp1
                         }
                         else
                         {
-                            // An unmatched first line clears chk機種, and s機種 stays empty, so the
-                            // file reaches the default case.
+                            // An unmatched first line clears chk機種 and s機種, so the file reaches
+                            // the default case.
                             chk機種 = "";
+                            s機種 = "";
                         }
 
                         if (bGetAll == true)
@@ -674,6 +676,7 @@ namespace WinFormsApp1
                                                                     }
                                                                     break;
                                                                 case "CS":
+                                                                case "110°CS":
                                                                     {
                                                                         if (this.userControlCS.channel(values[cell_ch]).Checked == true)
                                                                         {
@@ -826,8 +829,8 @@ namespace WinFormsApp1
                                                     else
                                                     {
                                                         UHF = new channel[90];
-                                                        BS = new channel[1];
-                                                        CS = new channel[1];
+                                                        BS = new channel[90];
+                                                        CS = new channel[90];
                                                     }
 
                                                     while (!sr.EndOfStream)
@@ -869,8 +872,7 @@ namespace WinFormsApp1
                                                                     }
                                                                     break;
                                                                 // The single-channel format labels 110°CS with these
-                                                                // names, while the multi-channel table above uses
-                                                                // "CS".
+                                                                // names, as bandCheck and getBandOfFreq give them.
                                                                 case "N-SAT110":
                                                                 case "110°CS":
                                                                 case "110°CS-L":
@@ -1002,8 +1004,8 @@ namespace WinFormsApp1
                                         else
                                         {
                                             UHF = new channel[90];
-                                            BS = new channel[1];
-                                            CS = new channel[1];
+                                            BS = new channel[90];
+                                            CS = new channel[90];
                                         }
                                         while (!sr.EndOfStream)
                                         {
@@ -1088,12 +1090,157 @@ namespace WinFormsApp1
                             // format has a reception verdict column. The last file read decides
                             // the checkbox state.
                             checkBoxNG.Enabled = false;
+                            if (stage == stage2)
+                            {
+                                int[] col_uhf = new int[(this.userControlUHF.getCheckBoxes.Length + 13)];
+                                int[] col_bs = new int[(this.userControlBS.getCheckBoxes.Length + 1)];
+                                int[] col_cs = new int[(this.userControlCS.getCheckBoxes.Length + 1)];
+                                int iIndex = 1;
+                                foreach (CheckBox chk in this.userControlUHF.getCheckBoxes)
+                                {
+                                    int iChan = System.Convert.ToInt16(chk.Text);
+                                    if (chk.Checked == true && chk.Enabled == true)
+                                    {
+                                        col_uhf[iChan] = iIndex;
+                                        iIndex++;
+                                    }
+                                    else
+                                    {
+                                        col_uhf[iChan] = 0;
+                                    }
+                                }
+                                iIndex = 1;
+                                foreach (CheckBox chk in this.userControlBS.getCheckBoxes)
+                                {
+                                    int iChan = System.Convert.ToInt16(chk.Text);
+                                    if (chk.Checked == true && chk.Enabled == true)
+                                    {
+                                        col_bs[iChan] = iIndex;
+                                        iIndex++;
+                                    }
+                                    else
+                                    {
+                                        col_bs[iChan] = 0;
+                                    }
+                                }
+                                iIndex = 1;
+                                foreach (CheckBox chk in this.userControlCS.getCheckBoxes)
+                                {
+                                    int iChan = System.Convert.ToInt16(chk.Text);
+                                    if (chk.Checked == true && chk.Enabled == true)
+                                    {
+                                        col_cs[iChan] = iIndex;
+                                        iIndex++;
+                                    }
+                                    else
+                                    {
+                                        col_cs[iChan] = 0;
+                                    }
+                                }
+                                channel[] UHF;
+                                channel[] BS;
+                                channel[] CS;
+                                if (radioButton1.Checked == true)
+                                {
+                                    UHF = new channel[13];
+                                    BS = new channel[4];
+                                    CS = new channel[4];
+                                }
+                                else if (radioButton2.Checked == true)
+                                {
+                                    UHF = new channel[19];
+                                    BS = new channel[19];
+                                    CS = new channel[19];
+                                }
+                                else
+                                {
+                                    UHF = new channel[90];
+                                    BS = new channel[90];
+                                    CS = new channel[90];
+                                }
+                                while (!sr.EndOfStream)
+                                {
+                                    values = sr.ReadLine()!.Split(',');
+                                    try
+                                    {
+                                        // Each data row names its own band in the Band column.
+                                        if (Int32.TryParse(values[cell_ch], out _))
+                                        {
+                                            band = values[cell_band];
+                                            switch (band)
+                                            {
+                                                case "UHF":
+                                                    {
+                                                        if (col_uhf[System.Convert.ToInt32(values[cell_ch])] > 0)
+                                                        {
+                                                            iIndex = col_uhf[System.Convert.ToInt32(values[cell_ch])];
+                                                            UHF[0].band = "true";
+                                                            UHF[iIndex].band = band;
+                                                            UHF[iIndex].ch = values[cell_ch];
+                                                            UHF[iIndex].level = values[cell_level];
+                                                            UHF[iIndex].MER = values[cell_mer];
+                                                            UHF[iIndex].BER = values[cell_ber];
+                                                        }
+                                                    }
+                                                    break;
+                                                case "BS":
+                                                case "BS-R":
+                                                case "BS-L":
+                                                    {
+                                                        if (col_bs[System.Convert.ToInt32(values[cell_ch])] > 0)
+                                                        {
+                                                            iIndex = col_bs[System.Convert.ToInt32(values[cell_ch])];
+                                                            BS[0].band = "true";
+                                                            BS[iIndex].band = band;
+                                                            BS[iIndex].ch = values[cell_ch];
+                                                            BS[iIndex].level = values[cell_level];
+                                                            BS[iIndex].MER = values[cell_mer];
+                                                            BS[iIndex].BER = values[cell_ber];
+                                                        }
+                                                    }
+                                                    break;
+                                                case "CS":
+                                                case "N-SAT110":
+                                                case "110°CS":
+                                                case "110°CS-R":
+                                                case "110°CS-L":
+                                                    {
+                                                        if (col_cs[System.Convert.ToInt32(values[cell_ch])] > 0)
+                                                        {
+                                                            iIndex = col_cs[System.Convert.ToInt32(values[cell_ch])];
+                                                            CS[0].band = "true";
+                                                            CS[iIndex].band = band;
+                                                            CS[iIndex].ch = values[cell_ch];
+                                                            CS[iIndex].level = values[cell_level];
+                                                            CS[iIndex].MER = values[cell_mer];
+                                                            CS[iIndex].BER = values[cell_ber];
+                                                        }
+                                                    }
+                                                    break;
+                                            }
+                                        }
+                                    }
+                                    catch { }
+                                }
+
+                                if ((UHF[0].band == "true") || (BS[0].band == "true") || (CS[0].band == "true"))
+                                {
+                                    if (checkBoxLevel.Checked == true)
+                                    {
+                                        ExcelWriteLevel(chk機種, file.path, UHF, BS, CS);
+                                    }
+                                    else
+                                    {
+                                        ExcelWrite(chk機種, file.path, UHF, BS, CS);
+                                    }
+                                }
+                            }
                             while (!sr.EndOfStream)
                             {
                                 values = sr.ReadLine()!.Split(',');
                                 if (stage == stage1 && values[0] != "Time")
                                 {
-                                    band = getBandOfFreq(values[cell_freq]);
+                                    band = values[cell_band];
                                     sチャンネル = values[cell_ch];
                                     checkBox表示制御(band, sチャンネル);
                                 }
@@ -1247,7 +1394,7 @@ namespace WinFormsApp1
                                                             UHF[iIndex].ch = values[cell_ch];
                                                             UHF[iIndex].level = values[cell_level];
                                                             UHF[iIndex].MER = values[cell_mer];
-                                                            UHF[iIndex].BER = values[cell_ber];
+                                                            if (cell_ber > 0) UHF[iIndex].BER = values[cell_ber];
                                                         }
                                                     }
                                                     break;
@@ -2798,7 +2945,7 @@ namespace WinFormsApp1
             int CS = userControlCS.getCheckedCount();
             int CSR = userControlCS.getRightCheckCount();
             int CSL = userControlCS.getLeftCheckCount();
-            for (int i = 5; i < 4 + userControlUHF.getCheckedCount() + userControlBS.getCheckedCount() + userControlCS.getCheckedCount(); i++)
+            for (int i = 4; i < 4 + userControlUHF.getCheckedCount() + userControlBS.getCheckedCount() + userControlCS.getCheckedCount(); i++)
             {
                 for (int j = 2; j < 6; j++)
                 {
