@@ -2981,7 +2981,7 @@ namespace WinFormsApp1
                 }
                 sheet.AddMergedRegion(new CellRangeAddress(4, 5, i, i));
             }
-            if (UHF > 0)
+            if (UHF > 1)
             {
                 sheet.AddMergedRegion(new CellRangeAddress(2, 2, 4, 3 + UHF));
             }
