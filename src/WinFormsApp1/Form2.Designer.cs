@@ -53,9 +53,9 @@ namespace WinFormsApp1
             // 
             // buttonBrowse
             // 
-            buttonBrowse.Location = new Point(458, 39);
+            buttonBrowse.Location = new Point(458, 37);
             buttonBrowse.Name = "buttonBrowse";
-            buttonBrowse.Size = new Size(94, 29);
+            buttonBrowse.Size = new Size(94, 34);
             buttonBrowse.TabIndex = 2;
             buttonBrowse.Text = "参照…";
             buttonBrowse.UseVisualStyleBackColor = true;
@@ -63,9 +63,9 @@ namespace WinFormsApp1
             // 
             // buttonOK
             // 
-            buttonOK.Location = new Point(358, 85);
+            buttonOK.Location = new Point(358, 82);
             buttonOK.Name = "buttonOK";
-            buttonOK.Size = new Size(94, 29);
+            buttonOK.Size = new Size(94, 34);
             buttonOK.TabIndex = 3;
             buttonOK.Text = "OK";
             buttonOK.UseVisualStyleBackColor = true;
@@ -74,9 +74,9 @@ namespace WinFormsApp1
             // buttonCancel
             // 
             buttonCancel.DialogResult = DialogResult.Cancel;
-            buttonCancel.Location = new Point(458, 85);
+            buttonCancel.Location = new Point(458, 82);
             buttonCancel.Name = "buttonCancel";
-            buttonCancel.Size = new Size(94, 29);
+            buttonCancel.Size = new Size(94, 34);
             buttonCancel.TabIndex = 4;
             buttonCancel.Text = "キャンセル";
             buttonCancel.UseVisualStyleBackColor = true;
@@ -87,7 +87,7 @@ namespace WinFormsApp1
             AutoScaleDimensions = new SizeF(8F, 20F);
             AutoScaleMode = AutoScaleMode.Font;
             CancelButton = buttonCancel;
-            ClientSize = new Size(564, 126);
+            ClientSize = new Size(564, 128);
             Controls.Add(labelFolder);
             Controls.Add(textBoxFolder);
             Controls.Add(buttonBrowse);
