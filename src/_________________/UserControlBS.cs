@@ -183,9 +183,7 @@ namespace デジタルレベルチェッカーデータ集計
 				}
 			}
 
-			labelBandRight.Visible = RightCount() > 0;
-			labelBandLeft.Visible = LeftCount() > 0;
-			Refresh();
+			ReDraw();
 			UserControlClick?.Invoke();
 		}
 
