@@ -916,8 +916,8 @@ namespace WinFormsApp1
                         //★データロガーファイル
                         case "LCV3データロガー":
                             // The data logger has one reading per line. In stage2 the first pass
-                            // enters the branch below, and its inner loop consumes the rest of the
-                            // file, so the outer loop then ends.
+                            // enters the branch below, whose inner loop takes the row just read and
+                            // then the rest of the file, so the outer loop then ends.
                             checkBoxNG.Enabled = false;
                             //2行目以降を読み込む
                             while (!sr.EndOfStream)
@@ -1007,9 +1007,9 @@ namespace WinFormsApp1
                                             BS = new channel[90];
                                             CS = new channel[90];
                                         }
-                                        while (!sr.EndOfStream)
+                                        for (bool firstRow = true; firstRow || !sr.EndOfStream; firstRow = false)
                                         {
-                                            values = sr.ReadLine()!.Split(',');
+                                            if (!firstRow) values = sr.ReadLine()!.Split(',');
                                             // Logger data rows start with a timestamp, and any
                                             // other row is ignored.
                                             if ((values.Length != 0) && DateTime.TryParse(values[0], out _))

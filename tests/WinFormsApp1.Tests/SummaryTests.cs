@@ -109,14 +109,14 @@ public class SummaryTests
         Ui.Get<RadioButton>(form, "radioButton3").Checked = true;
         Ui.Drop(form, Ui.Csv(dir, "1_logger.csv", Formats.Logger), Ui.Csv(dir, "2_single.csv", Formats.Lcv3Single("BS", "3", "1087.84")));
         Ui.Check(form, "userControlUHF", "13");
-        Ui.Check(form, "userControlBS", "1", "3");
+        Ui.Check(form, "userControlBS", "1", "3", "5");
 
         var book = Ui.Summarize(form, NewBook());
 
-        Cells(book, "集計表3", "E4=13 F4=1 G4=3 B7=1_logger.csv E7=61.5 F7=55 B10=2_single.csv G10=50");
+        Cells(book, "集計表3", "E4=13 F4=1 G4=3 H4=5 B7=1_logger.csv E7=61.5 F7=55 H7=52 H8=14 B10=2_single.csv G10=50");
         var merged = book.GetSheet("集計表3").MergedRegions.Select(r => r.FormatAsString()).ToList();
         Assert.Contains("E5:E6", merged);
-        Assert.Contains("F3:G3", merged);
+        Assert.Contains("F3:H3", merged);
         form.Dispose();
     }
 }
