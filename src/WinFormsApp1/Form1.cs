@@ -131,7 +131,11 @@ namespace WinFormsApp1
 
                 if (bStop)
                 {
-                    listView1.Clear();
+                    listView1.Items.Clear();
+                    userControlUHF.ClearCheckBoxes(1);
+                    userControlBS.ClearCheckBoxes(1);
+                    userControlCS.ClearCheckBoxes(1);
+                    bStop = false;
                 }
 
             }
@@ -1602,7 +1606,7 @@ namespace WinFormsApp1
                                                             UHF[iIndex].ch = values[cell_ch];
                                                             UHF[iIndex].level = values[cell_level];
                                                             UHF[iIndex].MER = values[cell_mer];
-                                                            UHF[iIndex].OKNG = values[cell_okng];
+                                                            if (cell_okng > 0) UHF[iIndex].OKNG = values[cell_okng];
                                                             if (cell_ber > 0) UHF[iIndex].BER = values[cell_ber];
                                                         }
                                                     }
@@ -1679,7 +1683,6 @@ namespace WinFormsApp1
             {
                 textBox測定日.Text = s測定日;
             }
-            bStop = false;
             if (listView1.Items.Count > 0)
             {
             // A null sender re-applies MaxCount for the current layout without clearing selections
@@ -1827,6 +1830,7 @@ namespace WinFormsApp1
             button集計表作成.Refresh();
             FileSearch(stage2);
             button集計表作成.Text = "集計表作成";
+            button集計表作成.Enabled = true;
             }
             savePath = "";
         }
@@ -3256,6 +3260,7 @@ namespace WinFormsApp1
                 buttonCsvListClear.Enabled = false;
                 buttonSelectedDelete.Enabled = false;
                 FileSearch(stage1);
+                bStop = false;
                 buttonStop.Visible = false;
             if (listView1.Items.Count == 0)
             {

@@ -85,9 +85,9 @@ namespace デジタルレベルチェッカーデータ集計
         protected override void OnPaint(PaintEventArgs e)
         {
             Size labelSize = TextRenderer.MeasureText(this.Text, this.Font);
-            // Uses the clip rectangle, so a partial repaint draws a border around just the
-            // invalidated area.
-            Rectangle BorderLine = e.ClipRectangle;
+            // The whole control, not the clip rectangle, so a partial repaint draws the same
+            // border.
+            Rectangle BorderLine = ClientRectangle;
 
             if (topLineOffset == "textcenter")
             {
@@ -99,7 +99,7 @@ namespace デジタルレベルチェッカーデータ集計
 
             ControlPaint.DrawBorder(e.Graphics, BorderLine, borderColor, ButtonBorderStyle.Solid);
 
-            Rectangle textRctangle = e.ClipRectangle;
+            Rectangle textRctangle = ClientRectangle;
 
 
             // An empty caption gets no padding, so no background patch cuts the top line.
@@ -125,9 +125,8 @@ namespace デジタルレベルチェッカーデータ集計
             }
             else if (textAlignment == "right")
             {
-                // Right alignment still leaves half the caption width past the border's right
-                // edge.
-                textRctangle.X = textRctangle.X + (BorderLine.Width) - labelSize.Width / 2;
+                // Right alignment mirrors the left: the patch ends 6 pixels before the right edge.
+                textRctangle.X = textRctangle.X + (BorderLine.Width) - textRctangle.Width - 6;
             }
 
             textRctangle.Y = textRctangle.Y + textVerticalOffset;
@@ -135,9 +134,12 @@ namespace デジタルレベルチェッカーデータ集計
 
             // Fills the caption area with the back colour first, hiding the border line beneath
             // the text.
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), textRctangle);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor), foreBrush = new SolidBrush(this.ForeColor))
+            {
+                e.Graphics.FillRectangle(backBrush, textRctangle);
 
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textRctangle);
+                e.Graphics.DrawString(this.Text, this.Font, foreBrush, textRctangle);
+            }
         }
     }
 }

@@ -85,9 +85,9 @@ namespace デジタルレベルチェッカーデータ集計
         protected override void OnPaint(PaintEventArgs e)
         {
             Size labelSize = TextRenderer.MeasureText(this.Text, this.Font);
-            // Based on the clip rectangle, so a partial repaint draws its border around only the
-            // invalidated region.
-            Rectangle BorderLine = e.ClipRectangle;
+            // The whole control, not the clip rectangle, so a partial repaint draws the same
+            // border.
+            Rectangle BorderLine = ClientRectangle;
 
             if (topLineOffset == "textcenter")
             {
@@ -99,7 +99,7 @@ namespace デジタルレベルチェッカーデータ集計
 
             ControlPaint.DrawBorder(e.Graphics, BorderLine, borderColor, ButtonBorderStyle.Solid);
 
-            Rectangle textRctangle = e.ClipRectangle;
+            Rectangle textRctangle = ClientRectangle;
 
 
             // With no caption, the width stays zero so the top line is left unbroken.
@@ -124,17 +124,20 @@ namespace デジタルレベルチェッカーデータ集計
             }
             else if (textAlignment == "right")
             {
-                // Right alignment lets half the caption extend past the border's right edge.
-                textRctangle.X = textRctangle.X + (BorderLine.Width) - labelSize.Width / 2;
+                // Right alignment mirrors the left: the patch ends 6 pixels before the right edge.
+                textRctangle.X = textRctangle.X + (BorderLine.Width) - textRctangle.Width - 6;
             }
 
             textRctangle.Y = textRctangle.Y + textVerticalOffset;
             textRctangle.Height = labelSize.Height;
 
             // Painting the patch before the text hides the border line behind the caption.
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), textRctangle);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor), foreBrush = new SolidBrush(this.ForeColor))
+            {
+                e.Graphics.FillRectangle(backBrush, textRctangle);
 
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textRctangle);
+                e.Graphics.DrawString(this.Text, this.Font, foreBrush, textRctangle);
+            }
         }
     }
 }

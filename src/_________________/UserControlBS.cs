@@ -167,13 +167,13 @@ namespace デジタルレベルチェッカーデータ集計
 					}
 				}
 			}
-			else if (getCheckedCount() == 0)
-			{
-				buttonchAll.Enabled = true;
-				buttonchAll.BackColor = Color.FromArgb(192, 255, 255);
-			}
 			else
 			{
+				if (getCheckedCount() == 0)
+				{
+					buttonchAll.Enabled = true;
+					buttonchAll.BackColor = Color.FromArgb(192, 255, 255);
+				}
 				foreach (CheckBox ch in checkBoxes())
 				{
 					if (ch.Visible)

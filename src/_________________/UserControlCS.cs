@@ -241,15 +241,15 @@ namespace デジタルレベルチェッカーデータ集計
 					}
 				}
 			}
-			else if (getCheckedCount() == 0)
-			{
-				buttonchAll.Enabled = true;
-				// 192|255 and 255|255 are both 255, so the colour is RGB(192, 255, 255). MAX is
-				// enabled only when nothing is checked.
-				buttonchAll.BackColor = Color.FromArgb(192, 192 | 255, 255 | 255);
-			}
 			else
 			{
+				if (getCheckedCount() == 0)
+				{
+					buttonchAll.Enabled = true;
+					// 192|255 and 255|255 are both 255, so the colour is RGB(192, 255, 255). MAX is
+					// enabled only when nothing is checked.
+					buttonchAll.BackColor = Color.FromArgb(192, 192 | 255, 255 | 255);
+				}
 				{
 					var withBlock2 = checkBoxes();
 					foreach (CheckBox ch in withBlock2)
@@ -395,10 +395,16 @@ namespace デジタルレベルチェッカーデータ集計
 						var withBlock1 = checkBoxes();
 						foreach (CheckBox ch in withBlock1)
 						{
+							// Detached as in the trimming loop, so that no uncheck re-enables
+							// the boxes already disabled.
+							ch.CheckedChanged -= checkBox_CheckedChanged;
 							ch.Enabled = false;
 							ch.Checked = false;
+							ch.CheckedChanged += checkBox_CheckedChanged;
 						}
 					}
+
+					UserControlClick?.Invoke();
 
 					break;
 				}

@@ -117,7 +117,7 @@ public class ReadTests
     }
 
     [Fact]
-    public void StopEndsTheScanBeforeAnyChannelIsOffered()
+    public void StopEndsTheScanAndClearsThePartialList()
     {
         var root = Ui.NewFolder();
         Ui.Csv(root, "sub/lct5.csv", Formats.Lct5);
@@ -132,7 +132,8 @@ public class ReadTests
             f.AcceptButton.PerformClick();
         }, () => form.BeginInvoke((Action)(() => Ui.Click(form, "buttonStop"))));
 
-        Assert.Equal("lct5.csv", Listed(form));
+        Assert.Equal("", Listed(form));
+        Assert.Equal(3, Ui.Get<ListView>(form, "listView1").Columns.Count);
         Assert.Equal("", Ui.Offered(form, "userControlUHF"));
         form.Dispose();
     }

@@ -54,6 +54,31 @@ public class SelectTests
     }
 
     [Fact]
+    public void UncheckingTheOnlyBoxAtALimitOfOneOffersTheOthersAndMode2DisablesEveryBox()
+    {
+        var f = Read();
+        foreach (var selector in new[] { "userControlUHF", "userControlBS", "userControlCS" })
+        {
+            var control = Ui.Get<UserControl>(f.Form, selector);
+            control.GetType().GetProperty("MaxCount").SetValue(control, 1);
+            var offered = Ui.Offered(f.Form, selector);
+            var first = offered.Split(',')[0];
+            Ui.Check(f.Form, selector, first);
+            Assert.Equal(first, Ui.Offered(f.Form, selector));
+            Ui.Boxes(f.Form, selector).Single(b => b.Text == first).Checked = false;
+            Assert.Equal(offered, Ui.Offered(f.Form, selector));
+        }
+
+        var cs = Ui.Get<UserControl>(f.Form, "userControlCS");
+        cs.GetType().GetProperty("MaxCount").SetValue(cs, 3);
+        Ui.Check(f.Form, "userControlCS", "1", "2");
+        Ui.Call(cs, "ClearCheckBoxes", 2);
+        Assert.Equal("", Ui.Offered(f.Form, "userControlCS") + Ui.Checked(f.Form, "userControlCS"));
+        Assert.False(f.CanRun);
+        f.Form.Dispose();
+    }
+
+    [Fact]
     public void ChangingTheLayoutClearsTheChoiceAndAppliesItsLimit()
     {
         var f = Read();

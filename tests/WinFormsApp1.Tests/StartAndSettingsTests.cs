@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,6 +41,29 @@ public class StartAndSettingsTests
         typeof(Form1).Assembly.GetType("WinFormsApp1.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         timer.Dispose();
         Assert.Equal("13-52;24;26;True;True;ビル", seen);
+    }
+
+    [Fact]
+    public void GroupBoxesFrameTheWholeControlOnAPartialRepaintAndKeepARightCaptionInside()
+    {
+        var form = Ui.NewForm();
+        foreach (var box in new[] { Ui.Get<GroupBox>(form, "groupBox1"), Ui.Get<GroupBox>(Ui.Get<UserControl>(form, "userControlCS"), "groupBox") })
+        {
+            var border = (Color)box.GetType().GetProperty("BorderColor").GetValue(box);
+            var captionBottom = (int)box.GetType().GetProperty("TextVerticalOffset").GetValue(box) + TextRenderer.MeasureText(box.Text, box.Font).Height - 1;
+            using (var bitmap = new Bitmap(box.Width, box.Height))
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                Ui.Call(box, "OnPaint", new PaintEventArgs(g, new Rectangle(box.Width / 2, box.Height / 2, 40, 40)));
+                Assert.Equal(0, bitmap.GetPixel(box.Width / 2, box.Height / 2 + 20).A);
+                Assert.Equal(border.ToArgb(), bitmap.GetPixel(0, box.Height - 2).ToArgb());
+
+                box.GetType().GetProperty("TextAlignment").SetValue(box, "right");
+                Ui.Call(box, "OnPaint", new PaintEventArgs(g, box.ClientRectangle));
+                Assert.Equal(border.ToArgb(), bitmap.GetPixel(box.Width - 1, captionBottom).ToArgb());
+            }
+        }
+        form.Dispose();
     }
 
     [Fact]
