@@ -140,15 +140,15 @@ namespace デジタルレベルチェッカーデータ集計
 			buttonchAll.BackColor = SystemColors.InactiveCaption;
 			if (getCheckedCount() > MaxCount)
 			{
-				var withBlock = checkBoxes();
-				for (int n = withBlock.Length - 1; n >= 0; n -= 1)
+				var boxes = checkBoxes();
+				for (int n = boxes.Length - 1; n >= 0; n -= 1)
 				{
 					// Unchecks from the end, with the handler detached, until the count equals
 					// MaxCount.
-					withBlock[n].CheckedChanged -= checkBox_CheckedChanged;
-					withBlock[n].Checked = false;
-					withBlock[n].Enabled = false;
-					withBlock[n].CheckedChanged += checkBox_CheckedChanged;
+					boxes[n].CheckedChanged -= checkBox_CheckedChanged;
+					boxes[n].Checked = false;
+					boxes[n].Enabled = false;
+					boxes[n].CheckedChanged += checkBox_CheckedChanged;
 					if (getCheckedCount() == MaxCount)
 					{
 						break;
@@ -245,13 +245,13 @@ namespace デジタルレベルチェッカーデータ集計
 				ClearCheckBoxes(3);
 				return;
 			}
-			var withBlock = checkBoxes();
-			int MaxNumber = Math.Max(Array.FindLastIndex(withBlock, ch => ch.Checked), 0);
-			for (int i = MaxNumber; i < withBlock.Length; i++)
+			var boxes = checkBoxes();
+			int MaxNumber = Math.Max(Array.FindLastIndex(boxes, ch => ch.Checked), 0);
+			for (int i = MaxNumber; i < boxes.Length; i++)
 			{
-				if (!getLocked() && withBlock[i].Enabled)
+				if (!getLocked() && boxes[i].Enabled)
 				{
-					withBlock[i].Checked = true;
+					boxes[i].Checked = true;
 				}
 			}
 		}

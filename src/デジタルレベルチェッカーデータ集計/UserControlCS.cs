@@ -52,13 +52,11 @@ namespace デジタルレベルチェッカーデータ集計
 		{
 			get
 			{
-				
 				return _maxCount;
 			}
 
 			set
 			{
-				
 				_maxCount = value;
 				// Only values 1 to 40 show a limit in the label. For example, 3 gives "最大３チャンネル"
 				// with a full-width digit.
@@ -79,87 +77,60 @@ namespace デジタルレベルチェッカーデータ集計
 
 		public UserControlCS() : base()
 		{
-			
 			InitializeComponent();
 		}
 
 		public int getCheckedCount()
 		{
-			
-			int getCheckedCountRet = default;
 			int n = 0;
+			foreach (CheckBox ch in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox ch in withBlock)
+				if (ch.Checked)
 				{
-					if (ch.Checked)
-					{
-						n = (n + 1);
-					}
+					n = (n + 1);
 				}
 			}
-			getCheckedCountRet = n;
-			return getCheckedCountRet;
+			return n;
 		}
 
 		public int getRightCheckCount()
 		{
-			
-			int getRightCheckCountRet = default;
-			getRightCheckCountRet = RightCheckCount();
-			return getRightCheckCountRet;
+			return RightCheckCount();
 		}
 
 		public int getLeftCheckCount()
 		{
-			
-			int getLeftCheckCountRet = default;
-			getLeftCheckCountRet = LeftCheckCount();
-			return getLeftCheckCountRet;
+			return LeftCheckCount();
 		}
 
 		public int getEnabledCount()
 		{
-			
-			int getEnabledCountRet = default;
 			int n = 0;
+			foreach (CheckBox ch in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox ch in withBlock)
+				if (ch.Enabled)
 				{
-					if (ch.Enabled)
-					{
-						n = (n + 1);
-					}
+					n = (n + 1);
 				}
 			}
-			getEnabledCountRet = n;
-			return getEnabledCountRet;
+			return n;
 		}
 
 		public int getVisiveCount()
 		{
-			
-			int getVisiveCountRet = default;
 			int n = 0;
+			foreach (CheckBox ch in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox ch in withBlock)
+				if (ch.Visible)
 				{
-					if (ch.Visible)
-					{
-						n = (n + 1);
-					}
+					n = (n + 1);
 				}
 			}
-			getVisiveCountRet = n;
-			return getVisiveCountRet;
+			return n;
 		}
 
 		public bool getLocked()
 		{
-			
-			bool getLockedRet = default;
 			bool b = false;
 			// The control counts as locked when every enabled box is checked, or when the checked
 			// count has reached MaxCount. With MaxCount 0 it is always locked.
@@ -173,27 +144,23 @@ namespace デジタルレベルチェッカーデータ集計
 				b = true;
 			}
 
-			getLockedRet = b;
-			return getLockedRet;
+			return b;
 		}
 
 		public CheckBox[] getCheckBoxes
 		{
 			get
 			{
-				
 				return checkBoxes();
 			}
 		}
 
 		private CheckBox[] checkBoxes()
 		{
-			CheckBox[] checkBoxesRet = default;
 			// Order matters: the right-hand (even, tagged "Right") boxes come first, then the
 			// left-hand (odd) ones. The MAX fill works forward through this order and trimming
 			// works backward, so trimming clears left-hand channels, highest first.
-			checkBoxesRet = new[] { checkBoxCS2, checkBoxCS4, checkBoxCS6, checkBoxCS8, checkBoxCS10, checkBoxCS12, checkBoxCS14, checkBoxCS16, checkBoxCS18, checkBoxCS20, checkBoxCS22, checkBoxCS24, checkBoxCS26, checkBoxCS1, checkBoxCS3, checkBoxCS5, checkBoxCS7, checkBoxCS9, checkBoxCS11, checkBoxCS13, checkBoxCS15, checkBoxCS17, checkBoxCS19, checkBoxCS21, checkBoxCS23, checkBoxCS25 };
-			return checkBoxesRet;
+			return new[] { checkBoxCS2, checkBoxCS4, checkBoxCS6, checkBoxCS8, checkBoxCS10, checkBoxCS12, checkBoxCS14, checkBoxCS16, checkBoxCS18, checkBoxCS20, checkBoxCS22, checkBoxCS24, checkBoxCS26, checkBoxCS1, checkBoxCS3, checkBoxCS5, checkBoxCS7, checkBoxCS9, checkBoxCS11, checkBoxCS13, checkBoxCS15, checkBoxCS17, checkBoxCS19, checkBoxCS21, checkBoxCS23, checkBoxCS25 };
 		}
 
 		private void checkBox_CheckedChanged(object sender, EventArgs e)
@@ -202,23 +169,21 @@ namespace デジタルレベルチェッカーデータ集計
 			buttonchAll.BackColor = SystemColors.InactiveCaption;
 			if (getCheckedCount() > MaxCount)
 			{
+				var boxes = checkBoxes();
+				for (int n = boxes.Length - 1; n >= 0; n -= 1)
 				{
-					var withBlock = checkBoxes();
-					for (int n = withBlock.Length - 1; n >= 0; n -= 1)
+					// The handler is detached while unchecking, so it does not run again for
+					// each box. It is reattached at once and then run a single time
+					// afterwards.
+					boxes[n].CheckedChanged -= checkBox_CheckedChanged;
+					boxes[n].Checked = false;
+					boxes[n].Enabled = false;
+					boxes[n].CheckedChanged += checkBox_CheckedChanged;
+					// The loop walks from the end, unchecking and disabling boxes, and stops
+					// when the checked count equals MaxCount.
+					if (getCheckedCount() == MaxCount)
 					{
-						// The handler is detached while unchecking, so it does not run again for
-						// each box. It is reattached at once and then run a single time
-						// afterwards.
-						withBlock[n].CheckedChanged -= checkBox_CheckedChanged;
-						withBlock[n].Checked = false;
-						withBlock[n].Enabled = false;
-						withBlock[n].CheckedChanged += checkBox_CheckedChanged;
-						// The loop walks from the end, unchecking and disabling boxes, and stops
-						// when the checked count equals MaxCount.
-						if (getCheckedCount() == MaxCount)
-						{
-							break;
-						}
+						break;
 					}
 				}
 
@@ -228,16 +193,13 @@ namespace デジタルレベルチェッカーデータ集計
 			}
 			else if (getCheckedCount() == MaxCount)
 			{
+				foreach (CheckBox ch in checkBoxes())
 				{
-					var withBlock1 = checkBoxes();
-					foreach (CheckBox ch in withBlock1)
+					// At the limit only unchecked visible boxes are disabled. Checked boxes
+					// stay enabled so they can still be unchecked.
+					if (!ch.Checked & ch.Visible)
 					{
-						// At the limit only unchecked visible boxes are disabled. Checked boxes
-						// stay enabled so they can still be unchecked.
-						if (!ch.Checked & ch.Visible)
-						{
-							ch.Enabled = false;
-						}
+						ch.Enabled = false;
 					}
 				}
 			}
@@ -246,18 +208,14 @@ namespace デジタルレベルチェッカーデータ集計
 				if (getCheckedCount() == 0)
 				{
 					buttonchAll.Enabled = true;
-					// 192|255 and 255|255 are both 255, so the colour is RGB(192, 255, 255). MAX is
-					// enabled only when nothing is checked.
-					buttonchAll.BackColor = Color.FromArgb(192, 192 | 255, 255 | 255);
+					// MAX is enabled only when nothing is checked.
+					buttonchAll.BackColor = Color.FromArgb(192, 255, 255);
 				}
+				foreach (CheckBox ch in checkBoxes())
 				{
-					var withBlock2 = checkBoxes();
-					foreach (CheckBox ch in withBlock2)
+					if (ch.Visible)
 					{
-						if (ch.Visible)
-						{
-							ch.Enabled = true;
-						}
+						ch.Enabled = true;
 					}
 				}
 			}
@@ -280,81 +238,57 @@ namespace デジタルレベルチェッカーデータ集計
 
 		private int RightCount()
 		{
-			
-			int RightCountRet = default;
 			int count = 0;
+			foreach (CheckBox ch in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox ch in withBlock)
+				// Tag is an object, so == compares references here. It matches because the
+				// designer assigns the same interned literal. A Tag string built at run time
+				// would not match.
+				if (ch.Visible && ch.Tag == "Right")
 				{
-					// Tag is an object, so == compares references here. It matches because the
-					// designer assigns the same interned literal. A Tag string built at run time
-					// would not match.
-					if (ch.Visible && ch.Tag == "Right")
-					{
-						count = (count + 1);
-					}
+					count = (count + 1);
 				}
 			}
-			RightCountRet = count;
-			return RightCountRet;
+			return count;
 		}
 
 		private int LeftCount()
 		{
-			
-			int LeftCountRet = default;
 			int count = 0;
+			foreach (CheckBox ch in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox ch in withBlock)
+				if (ch.Visible && ch.Tag == "Left")
 				{
-					if (ch.Visible && ch.Tag == "Left")
-					{
-						count = (count + 1);
-					}
+					count = (count + 1);
 				}
 			}
-			LeftCountRet = count;
-			return LeftCountRet;
+			return count;
 		}
 
 		private int RightCheckCount()
 		{
-			
-			int RightCheckCountRet = default;
 			int count = 0;
+			foreach (CheckBox ch in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox ch in withBlock)
+				if (ch.Visible && ch.Tag == "Right" && ch.Checked)
 				{
-					if (ch.Visible && ch.Tag == "Right" && ch.Checked)
-					{
-						count = (count + 1);
-					}
+					count = (count + 1);
 				}
 			}
-			RightCheckCountRet = count;
-			return RightCheckCountRet;
+			return count;
 		}
 
 		private int LeftCheckCount()
 		{
-			
-			int LeftCheckCountRet = default;
 			int count = 0;
+			foreach (CheckBox ch in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox ch in withBlock)
+				if (ch.Visible && ch.Tag == "Left" && ch.Checked)
 				{
-					if (ch.Visible && ch.Tag == "Left" && ch.Checked)
-					{
-						count = (count + 1);
-					}
+					count = (count + 1);
 				}
 			}
-			LeftCheckCountRet = count;
-			return LeftCheckCountRet;
+			return count;
 		}
 
 		/// <summary>
@@ -364,21 +298,15 @@ namespace デジタルレベルチェッカーデータ集計
 		/// </summary>
 		public void ClearCheckBoxes(int swLevel)
 		{
-			
 			switch (swLevel)
 			{
-				case 1
-					 // 単心施工
-                        :
+				case 1: // 単心施工
 				{
+					foreach (CheckBox ch in checkBoxes())
 					{
-						var withBlock = checkBoxes();
-						foreach (CheckBox ch in withBlock)
-						{
-							ch.Visible = true;
-							ch.Enabled = false;
-							ch.Checked = false;
-						}
+						ch.Visible = true;
+						ch.Enabled = false;
+						ch.Checked = false;
 					}
 
 					labelBandLeft.Visible = true;
@@ -387,21 +315,16 @@ namespace デジタルレベルチェッカーデータ集計
 					break;
 				}
 
-				case 2
-					 // 単心再表示
-                        :
+				case 2: // 単心再表示
 				{
+					foreach (CheckBox ch in checkBoxes())
 					{
-						var withBlock1 = checkBoxes();
-						foreach (CheckBox ch in withBlock1)
-						{
-							// Detached as in the trimming loop, so that no uncheck re-enables
-							// the boxes already disabled.
-							ch.CheckedChanged -= checkBox_CheckedChanged;
-							ch.Enabled = false;
-							ch.Checked = false;
-							ch.CheckedChanged += checkBox_CheckedChanged;
-						}
+						// Detached as in the trimming loop, so that no uncheck re-enables
+						// the boxes already disabled.
+						ch.CheckedChanged -= checkBox_CheckedChanged;
+						ch.Enabled = false;
+						ch.Checked = false;
+						ch.CheckedChanged += checkBox_CheckedChanged;
 					}
 
 					UserControlClick?.Invoke();
@@ -409,32 +332,27 @@ namespace デジタルレベルチェッカーデータ集計
 					break;
 				}
 
-				case 3
-					 // 近接施工
-                        :
+				case 3: // 近接施工
 				{
+					foreach (CheckBox ch in checkBoxes())
 					{
-						var withBlock2 = checkBoxes();
-						foreach (CheckBox ch in withBlock2)
+						if (ch.Visible)
 						{
-							if (ch.Visible)
+							if (MaxCount == 0)
 							{
-								if (MaxCount == 0)
-								{
-									ch.Enabled = false;
-								}
-								else
-								{
-									ch.Enabled = true;
-								}
-
-								ch.Checked = false;
+								ch.Enabled = false;
 							}
 							else
 							{
-								ch.Enabled = false;
-								ch.Checked = false;
+								ch.Enabled = true;
 							}
+
+							ch.Checked = false;
+						}
+						else
+						{
+							ch.Enabled = false;
+							ch.Checked = false;
 						}
 					}
 
@@ -445,7 +363,6 @@ namespace デジタルレベルチェッカーデータ集計
 
 		private void buttonchAll_Click(object sender, EventArgs e)
 		{
-			
 			int MaxNumber = 0;
 
 			// フォーカスがあったコントロールがMAXボタンだった場合、最後にチェックしたチャンネル番号か
@@ -459,38 +376,32 @@ namespace デジタルレベルチェッカーデータ集計
 			}
 			else
 			{
-
+				var boxes = checkBoxes();
 				if (getCheckedCount() == 0)
 				{
 					MaxNumber = 0;
 				}
 				else
 				{
+					for (int i = boxes.Length - 1; i >= 0; i -= 1)
 					{
-						var withBlock = checkBoxes();
-						for (int i = withBlock.Length - 1; i >= 0; i -= 1)
+						if (boxes[i].Checked)
 						{
-							if (withBlock[i].Checked)
-							{
-								// The fill starts from the last checked box in checkBoxes() order,
-								// or from index 0 when nothing is checked.
-								MaxNumber = i;
-								break;
-							}
+							// The fill starts from the last checked box in checkBoxes() order,
+							// or from index 0 when nothing is checked.
+							MaxNumber = i;
+							break;
 						}
 					}
 				}
+				for (int i = MaxNumber; i < boxes.Length; i++)
 				{
-					var withBlock1 = checkBoxes();
-					for (int i = MaxNumber, loopTo = withBlock1.Length - 1; i <= loopTo; i++)
+					if (!getLocked() && boxes[i].Enabled)
 					{
-						if (!getLocked() && withBlock1[i].Enabled)
-						{
-							// Each check runs the handler, which may disable later boxes.
-							// getLocked() stops the fill at the limit. For example, with a limit
-							// of 3 and only CS6 checked, the fill adds CS8 and CS10.
-							withBlock1[i].Checked = true;
-						}
+						// Each check runs the handler, which may disable later boxes.
+						// getLocked() stops the fill at the limit. For example, with a limit
+						// of 3 and only CS6 checked, the fill adds CS8 and CS10.
+						boxes[i].Checked = true;
 					}
 				}
 			}
@@ -498,31 +409,23 @@ namespace デジタルレベルチェッカーデータ集計
 
 		private void buttonClear_Click(object sender, EventArgs e)
 		{
-			
 			ClearCheckBoxes(3);
 		}
 
 		public CheckBox channel(string ch)
 		{
-			
-			CheckBox channelRet = default;
 			CheckBox Cret = null;
+			foreach (CheckBox c in checkBoxes())
 			{
-				var withBlock = checkBoxes();
-				foreach (CheckBox c in withBlock)
+				// The argument is trimmed and the box Text is not. The last match is returned,
+				// or null if none matches.
+				if (c.Text == ch.Trim())
 				{
-					// The argument is trimmed and the box Text is not. The last match is returned,
-					// or null if none matches.
-					if (c.Text == ch.Trim())
-					{
-						Cret = c;
-					}
+					Cret = c;
 				}
 			}
-			channelRet = Cret;
-			return channelRet;
+			return Cret;
 		}
-
 		public void ReDraw()
 		{
 			if (RightCount() == 0)
