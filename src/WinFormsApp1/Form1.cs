@@ -2228,31 +2228,31 @@ namespace WinFormsApp1
 
                 if (radioButton1.Checked == true)
                 {
-                    NPOI.SS.UserModel.ISheet sheet3 = book.GetSheet("集計表1");
+                    NPOI.SS.UserModel.ISheet sheet1 = book.GetSheet("集計表1");
                     // Row 0 holds the header fields: device at column 18, and the subtitle texts
                     // at columns 2, 8, 12 and 14, as the template lays them out.
-                    WriteCell(sheet3, 18, 0, s機種);
+                    WriteCell(sheet1, 18, 0, s機種);
                     if (checkBoxExcelSubTitle.Checked == true)
                     {
-                        WriteCell(sheet3, 2, 0, textBox物件名.Text);
-                        WriteCell(sheet3, 8, 0, textBox測定日.Text);
-                        WriteCell(sheet3, 12, 0, textBox天候.Text);
-                        WriteCell(sheet3, 14, 0, textBox作成者.Text);
+                        WriteCell(sheet1, 2, 0, textBox物件名.Text);
+                        WriteCell(sheet1, 8, 0, textBox測定日.Text);
+                        WriteCell(sheet1, 12, 0, textBox天候.Text);
+                        WriteCell(sheet1, 14, 0, textBox作成者.Text);
                     }
 
                     // Each file owns a three-row block (level, MER, BER), starting at row 6. The
                     // scan stops at the first empty name cell, or at a block already holding this
                     // file name, so a repeated name overwrites its block instead of adding one.
                     Int32 i = 6;
-                    while (getCellValue(sheet3, 1, i).ToString() != "")
+                    while (getCellValue(sheet1, 1, i).ToString() != "")
                     {
-                        if (getCellValue(sheet3, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheet1, 1, i).ToString() == Path.GetFileName(fName).ToString())
                         {
                             break;
                         }
                         i += 3;
                     }
-                    WriteCell(sheet3, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheet1, 1, i, Path.GetFileName(fName).ToString());
                     for (int j = 1; j < chanUHF.Length; j++)
                     {
                         if (chanUHF[j].ch != null)
@@ -2260,12 +2260,12 @@ namespace WinFormsApp1
                             // Channel numbers go in row 3, and slot j maps to column j + 3. In the
                             // A4 layout UHF uses columns 4–15, BS starts at 16 (+12) and CS at 19
                             // (+12 + 3), matching the 12/3/3 limits.
-                            WriteCell(sheet3, j + 3, 3, chanUHF[j].ch);
-                            WriteCell(book, sheet3, j + 3, i, chanUHF[j].level, chanUHF[j].MER, chanUHF[j].BER);
+                            WriteCell(sheet1, j + 3, 3, chanUHF[j].ch);
+                            WriteCell(book, sheet1, j + 3, i, chanUHF[j].level, chanUHF[j].MER, chanUHF[j].BER);
 
                             if (checkBoxNG.Checked == true && chanUHF[j].OKNG == "NG")
                             {
-                                WriteStyleNG(book, sheet3, j + 3, i, 3);
+                                WriteStyleNG(book, sheet1, j + 3, i, 3);
                             }
                         }
                     }
@@ -2273,11 +2273,11 @@ namespace WinFormsApp1
                     {
                         if (chanBS[j].ch != null)
                         {
-                            WriteCell(sheet3, j + 3 + 12, 3, chanBS[j].ch);
-                            WriteCell(book, sheet3, j + 3 + 12, i, chanBS[j].level, chanBS[j].MER, chanBS[j].BER);
+                            WriteCell(sheet1, j + 3 + 12, 3, chanBS[j].ch);
+                            WriteCell(book, sheet1, j + 3 + 12, i, chanBS[j].level, chanBS[j].MER, chanBS[j].BER);
                             if (checkBoxNG.Checked == true && chanBS[j].OKNG == "NG")
                             {
-                                WriteStyleNG(book, sheet3, j + 3 + 12, i, 3);
+                                WriteStyleNG(book, sheet1, j + 3 + 12, i, 3);
                             }
                         }
                     }
@@ -2285,11 +2285,11 @@ namespace WinFormsApp1
                     {
                         if (chanCS[j].ch != null)
                         {
-                            WriteCell(sheet3, j + 3 + 12 + 3, 3, chanCS[j].ch);
-                            WriteCell(book, sheet3, j + 3 + 12 + 3, i, chanCS[j].level, chanCS[j].MER, chanCS[j].BER);
+                            WriteCell(sheet1, j + 3 + 12 + 3, 3, chanCS[j].ch);
+                            WriteCell(book, sheet1, j + 3 + 12 + 3, i, chanCS[j].level, chanCS[j].MER, chanCS[j].BER);
                             if (checkBoxNG.Checked == true && chanCS[j].OKNG == "NG")
                             {
-                                WriteStyleNG(book, sheet3, j + 3 + 12 + 3, i, 3);
+                                WriteStyleNG(book, sheet1, j + 3 + 12 + 3, i, 3);
                             }
                         }
                     }
@@ -2568,37 +2568,37 @@ namespace WinFormsApp1
 
                 if (radioButton1.Checked == true)
                 {
-                    NPOI.SS.UserModel.ISheet sheet3 = book.GetSheet("集計表1");
-                    WriteCell(sheet3, 18, 0, s機種);
+                    NPOI.SS.UserModel.ISheet sheet1 = book.GetSheet("集計表1");
+                    WriteCell(sheet1, 18, 0, s機種);
                     if (checkBoxExcelSubTitle.Checked == true)
                     {
-                        WriteCell(sheet3, 2, 0, textBox物件名.Text);
-                        WriteCell(sheet3, 8, 0, textBox測定日.Text);
-                        WriteCell(sheet3, 12, 0, textBox天候.Text);
-                        WriteCell(sheet3, 14, 0, textBox作成者.Text);
+                        WriteCell(sheet1, 2, 0, textBox物件名.Text);
+                        WriteCell(sheet1, 8, 0, textBox測定日.Text);
+                        WriteCell(sheet1, 12, 0, textBox天候.Text);
+                        WriteCell(sheet1, 14, 0, textBox作成者.Text);
                     }
 
                     // The level layout uses one row per file, so the scan steps by 1 from row 6. A
                     // repeated file name reuses its row.
                     Int32 i = 6;
-                    while (getCellValue(sheet3, 1, i).ToString() != "")
+                    while (getCellValue(sheet1, 1, i).ToString() != "")
                     {
-                        if (getCellValue(sheet3, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheet1, 1, i).ToString() == Path.GetFileName(fName).ToString())
                         {
                             break;
                         }
                         i ++;
                     }
-                    WriteCell(sheet3, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheet1, 1, i, Path.GetFileName(fName).ToString());
                     for (int j = 1; j < chanUHF.Length; j++)
                     {
                         if (chanUHF[j].ch != null)
                         {
-                            WriteCell(sheet3, j + 3, 3, chanUHF[j].ch);
-                            WriteCell(book, sheet3, j + 3, i, chanUHF[j].level);
+                            WriteCell(sheet1, j + 3, 3, chanUHF[j].ch);
+                            WriteCell(book, sheet1, j + 3, i, chanUHF[j].level);
                             if (checkBoxNG.Checked == true && chanUHF[j].OKNG == "NG")
                             {
-                                WriteStyleNG(book, sheet3, j + 3, i, 1);
+                                WriteStyleNG(book, sheet1, j + 3, i, 1);
                             }
                         }
                     }
@@ -2606,11 +2606,11 @@ namespace WinFormsApp1
                     {
                         if (chanBS[j].ch != null)
                         {
-                            WriteCell(sheet3, j + 3 + 12, 3, chanBS[j].ch);
-                            WriteCell(book, sheet3, j + 3 + 12, i, chanBS[j].level);
+                            WriteCell(sheet1, j + 3 + 12, 3, chanBS[j].ch);
+                            WriteCell(book, sheet1, j + 3 + 12, i, chanBS[j].level);
                             if (checkBoxNG.Checked == true && chanBS[j].OKNG == "NG")
                             {
-                                WriteStyleNG(book, sheet3, j + 3 + 12, i, 1);
+                                WriteStyleNG(book, sheet1, j + 3 + 12, i, 1);
                             }
                         }
                     }
@@ -2618,11 +2618,11 @@ namespace WinFormsApp1
                     {
                         if (chanCS[j].ch != null)
                         {
-                            WriteCell(sheet3, j + 3 + 12 + 3, 3, chanCS[j].ch);
-                            WriteCell(book, sheet3, j + 3 + 12 + 3, i, chanCS[j].level);
+                            WriteCell(sheet1, j + 3 + 12 + 3, 3, chanCS[j].ch);
+                            WriteCell(book, sheet1, j + 3 + 12 + 3, i, chanCS[j].level);
                             if (checkBoxNG.Checked == true && chanCS[j].OKNG == "NG")
                             {
-                                WriteStyleNG(book, sheet3, j + 3 + 12 + 3, i, 1);
+                                WriteStyleNG(book, sheet1, j + 3 + 12 + 3, i, 1);
                             }
                         }
                     }
