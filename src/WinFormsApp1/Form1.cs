@@ -217,9 +217,9 @@ namespace WinFormsApp1
         private Boolean listViewSearch(string fName)
         {
             bool f = false;
-            foreach (var item in listView1.Items)
+            foreach (ListViewItem item in listView1.Items)
             {
-                if (((ListViewItem)item).Text == fName)
+                if (item.Text == fName)
                 {
                     f = true;
                 }
@@ -1392,7 +1392,7 @@ namespace WinFormsApp1
                                                     {
                                                         if (System.Convert.ToInt32(values[cell_ch]) < 53 && col_uhf[System.Convert.ToInt32(values[cell_ch])] > 0)
                                                         {
-                                                            iIndex = System.Convert.ToInt32(col_uhf[System.Convert.ToInt32(values[cell_ch])]);
+                                                            iIndex = col_uhf[System.Convert.ToInt32(values[cell_ch])];
                                                             UHF[0].band = "true";
                                                             UHF[iIndex].band = band;
                                                             UHF[iIndex].ch = values[cell_ch];
@@ -1408,7 +1408,7 @@ namespace WinFormsApp1
                                                     {
                                                         if (col_bs[System.Convert.ToInt32(values[cell_ch])] > 0)
                                                         {
-                                                            iIndex = System.Convert.ToInt32(col_bs[System.Convert.ToInt32(values[cell_ch])]);
+                                                            iIndex = col_bs[System.Convert.ToInt32(values[cell_ch])];
                                                             BS[0].band = "true";
                                                             BS[iIndex].band = band;
                                                             BS[iIndex].ch = values[cell_ch];
@@ -1427,7 +1427,7 @@ namespace WinFormsApp1
                                                     {
                                                         if (col_cs[System.Convert.ToInt32(values[cell_ch])] > 0)
                                                         {
-                                                            iIndex = System.Convert.ToInt32(col_cs[System.Convert.ToInt32(values[cell_ch])]);
+                                                            iIndex = col_cs[System.Convert.ToInt32(values[cell_ch])];
                                                             CS[0].band = "true";
                                                             CS[iIndex].band = band;
                                                             CS[iIndex].ch = values[cell_ch];
@@ -1600,7 +1600,7 @@ namespace WinFormsApp1
                                                     {
                                                         if (col_uhf[System.Convert.ToInt32(values[cell_ch])] > 0)
                                                         {
-                                                            iIndex = System.Convert.ToInt32(col_uhf[System.Convert.ToInt32(values[cell_ch])]);
+                                                            iIndex = col_uhf[System.Convert.ToInt32(values[cell_ch])];
                                                             UHF[0].band = "true";
                                                             UHF[iIndex].band = band;
                                                             UHF[iIndex].ch = values[cell_ch];
@@ -2244,15 +2244,15 @@ namespace WinFormsApp1
                     // scan stops at the first empty name cell, or at a block already holding this
                     // file name, so a repeated name overwrites its block instead of adding one.
                     Int32 i = 6;
-                    while (getCellValue(sheet1, 1, i).ToString() != "")
+                    while (getCellValue(sheet1, 1, i) != "")
                     {
-                        if (getCellValue(sheet1, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheet1, 1, i) == Path.GetFileName(fName))
                         {
                             break;
                         }
                         i += 3;
                     }
-                    WriteCell(sheet1, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheet1, 1, i, Path.GetFileName(fName));
                     for (int j = 1; j < chanUHF.Length; j++)
                     {
                         if (chanUHF[j].ch != null)
@@ -2337,15 +2337,15 @@ namespace WinFormsApp1
                         }
 
                         Int32 i = 6;
-                        while (getCellValue(sheetUHF, 1, i).ToString() != "")
+                        while (getCellValue(sheetUHF, 1, i) != "")
                         {
-                            if (getCellValue(sheetUHF, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                            if (getCellValue(sheetUHF, 1, i) == Path.GetFileName(fName))
                             {
                                 break;
                             }
                             i += 3;
                         }
-                        WriteCell(sheetUHF, 1, i, Path.GetFileName(fName).ToString());
+                        WriteCell(sheetUHF, 1, i, Path.GetFileName(fName));
                         for (int j = 1; j < chanUHF.Length; j++)
                         {
                             if (chanUHF[j].ch != null)
@@ -2368,15 +2368,15 @@ namespace WinFormsApp1
                             WriteCell(sheetBS, 4, 2, "BS");
                         }
                         Int32 i = 6;
-                        while (getCellValue(sheetBS, 1, i).ToString() != "")
+                        while (getCellValue(sheetBS, 1, i) != "")
                         {
-                            if (getCellValue(sheetBS, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                            if (getCellValue(sheetBS, 1, i) == Path.GetFileName(fName))
                             {
                                 break;
                             }
                             i += 3;
                         }
-                        WriteCell(sheetBS, 1, i, Path.GetFileName(fName).ToString());
+                        WriteCell(sheetBS, 1, i, Path.GetFileName(fName));
                         for (int j = 1; j < chanBS.Length; j++)
                         {
                             if (chanBS[j].ch != null)
@@ -2400,15 +2400,15 @@ namespace WinFormsApp1
                             WriteCell(sheetCS, 4, 2, "110°CS");
                         }
                         Int32 i = 6;
-                        while (getCellValue(sheetCS, 1, i).ToString() != "")
+                        while (getCellValue(sheetCS, 1, i) != "")
                         {
-                            if (getCellValue(sheetCS, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                            if (getCellValue(sheetCS, 1, i) == Path.GetFileName(fName))
                             {
                                 break;
                             }
                             i += 3;
                         }
-                        WriteCell(sheetCS, 1, i, Path.GetFileName(fName).ToString());
+                        WriteCell(sheetCS, 1, i, Path.GetFileName(fName));
                         for (int j = 1; j < chanCS.Length; j++)
                         {
                             if (chanCS[j].ch != null)
@@ -2455,9 +2455,9 @@ namespace WinFormsApp1
                     }
 
                     Int32 i = 6;
-                    while (getCellValue(sheet3,1,i).ToString() != "")
+                    while (getCellValue(sheet3,1,i) != "")
                     {
-                        if (getCellValue(sheet3, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheet3, 1, i) == Path.GetFileName(fName))
                         {
                             break;
                         }
@@ -2474,7 +2474,7 @@ namespace WinFormsApp1
 
                     // The sequence number is (i − 3) / 3, so row 6 gives 1 and row 9 gives 2. The
                     // label column is written only for a new block.
-                    if (getCellValue(sheet3, 0, i).ToString() == "")
+                    if (getCellValue(sheet3, 0, i) == "")
                     {
                         WriteCell(sheet3, 0, i, (i - 3) / 3);
                         WriteCell(book, sheet3, 3, i, "レベル", "MER C/N", "BER");
@@ -2482,7 +2482,7 @@ namespace WinFormsApp1
                 
                     lineof3(book, sheet3, i);
 
-                    WriteCell(sheet3, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheet3, 1, i, Path.GetFileName(fName));
                     for (int j = 1; j < chanUHF.Length; j++)
                     {
                         if (chanUHF[j].ch != null)
@@ -2581,15 +2581,15 @@ namespace WinFormsApp1
                     // The level layout uses one row per file, so the scan steps by 1 from row 6. A
                     // repeated file name reuses its row.
                     Int32 i = 6;
-                    while (getCellValue(sheet1, 1, i).ToString() != "")
+                    while (getCellValue(sheet1, 1, i) != "")
                     {
-                        if (getCellValue(sheet1, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheet1, 1, i) == Path.GetFileName(fName))
                         {
                             break;
                         }
                         i ++;
                     }
-                    WriteCell(sheet1, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheet1, 1, i, Path.GetFileName(fName));
                     for (int j = 1; j < chanUHF.Length; j++)
                     {
                         if (chanUHF[j].ch != null)
@@ -2675,15 +2675,15 @@ namespace WinFormsApp1
 
 
                     Int32 i = 6;
-                    while (getCellValue(sheetUHF, 1, i).ToString() != "")
+                    while (getCellValue(sheetUHF, 1, i) != "")
                     {
-                        if (getCellValue(sheetUHF, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheetUHF, 1, i) == Path.GetFileName(fName))
                         {
                             break;
                         }
                         i ++;
                     }
-                    WriteCell(sheetUHF, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheetUHF, 1, i, Path.GetFileName(fName));
                     for (int j = 1; j < chanUHF.Length; j++)
                     {
                         if (chanUHF[j].ch != null)
@@ -2697,15 +2697,15 @@ namespace WinFormsApp1
                         }
                     }
                     i = 6;
-                    while (getCellValue(sheetBS, 1, i).ToString() != "")
+                    while (getCellValue(sheetBS, 1, i) != "")
                     {
-                        if (getCellValue(sheetBS, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheetBS, 1, i) == Path.GetFileName(fName))
                         {
                             break;
                         }
                         i ++;
                     }
-                    WriteCell(sheetBS, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheetBS, 1, i, Path.GetFileName(fName));
                     for (int j = 1; j < chanBS.Length; j++)
                     {
                         if (chanBS[j].ch != null)
@@ -2719,15 +2719,15 @@ namespace WinFormsApp1
                         }
                     }
                     i = 6;
-                    while (getCellValue(sheetCS, 1, i).ToString() != "")
+                    while (getCellValue(sheetCS, 1, i) != "")
                     {
-                        if (getCellValue(sheetCS, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheetCS, 1, i) == Path.GetFileName(fName))
                         {
                             break;
                         }
                         i ++;
                     }
-                    WriteCell(sheetCS, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheetCS, 1, i, Path.GetFileName(fName));
                     for (int j = 1; j < chanCS.Length; j++)
                     {
                         if (chanCS[j].ch != null)
@@ -2772,9 +2772,9 @@ namespace WinFormsApp1
 
 
                     Int32 i = 6;
-                    while (getCellValue(sheet3, 1, i).ToString() != "")
+                    while (getCellValue(sheet3, 1, i) != "")
                     {
-                        if (getCellValue(sheet3, 1, i).ToString() == Path.GetFileName(fName).ToString())
+                        if (getCellValue(sheet3, 1, i) == Path.GetFileName(fName))
                         {
                             break;
                         }
@@ -2786,7 +2786,7 @@ namespace WinFormsApp1
                         titleSet(book, sheet3);
                     }
 
-                    if (getCellValue(sheet3, 0, i).ToString() == "")
+                    if (getCellValue(sheet3, 0, i) == "")
                     {
                         // One row per file gives a sequence number of i − 5, so row 6 gives 1.
                         WriteCell(sheet3, 0, i, (i - 5));
@@ -2795,7 +2795,7 @@ namespace WinFormsApp1
 
                     lineof1(book, sheet3, i);
 
-                    WriteCell(sheet3, 1, i, Path.GetFileName(fName).ToString());
+                    WriteCell(sheet3, 1, i, Path.GetFileName(fName));
                     for (int j = 1; j < chanUHF.Length; j++)
                     {
                         if (chanUHF[j].ch != null)
@@ -2862,10 +2862,10 @@ namespace WinFormsApp1
         int getColOfCh(NPOI.SS.UserModel.ISheet sheet, string band, string ch)
         {
             int iCol = 4;
-            string s = getCellValue(sheet, iCol, 5).ToString();
-            while (getCellValue(sheet, iCol, 5).ToString() != "")
+            string s = getCellValue(sheet, iCol, 5);
+            while (getCellValue(sheet, iCol, 5) != "")
             {
-                if (getCellValue(sheet, iCol, 5).ToString() == ch)
+                if (getCellValue(sheet, iCol, 5) == ch)
                 {
                     return iCol;
                 }
@@ -3221,7 +3221,7 @@ namespace WinFormsApp1
             string[] fileNames = (string[])e.Data!.GetData(DataFormats.FileDrop, false)!;
 
             // The first dropped item's folder becomes the default folder that SaveXML persists.
-            this.selectedFolder = Path.GetDirectoryName(fileNames[0].ToString())!;
+            this.selectedFolder = Path.GetDirectoryName(fileNames[0])!;
             for (int i = 0; i < fileNames.Length; i++)
             {
                 if (Path.GetExtension(fileNames[i]).ToLower() == ".csv")
@@ -3229,9 +3229,9 @@ namespace WinFormsApp1
                     Int32 iAdd = 0;
                     for (int j = 0; j < listView1.Items.Count; j++)
                     {
-                        if (listView1.Items[j].Text.ToString() == Path.GetFileName(fileNames[i].ToString()))
+                        if (listView1.Items[j].Text == Path.GetFileName(fileNames[i]))
                         {
-                            if (listView1.Items[j].SubItems[1].Text == fileNames[i].ToString())
+                            if (listView1.Items[j].SubItems[1].Text == fileNames[i])
                             {
                                 iAdd = 2;
                                 break;
@@ -3245,7 +3245,7 @@ namespace WinFormsApp1
 
                     if (iAdd == 0)
                     {
-                        string[] row = { Path.GetFileName(fileNames[i].ToString()), fileNames[i].ToString(), File.GetCreationTime(fileNames[i].ToString()).ToString() };
+                        string[] row = { Path.GetFileName(fileNames[i]), fileNames[i], File.GetCreationTime(fileNames[i]).ToString() };
                         listView1.Items.Add(new ListViewItem(row));
                     }
                     else if (iAdd == 1)
@@ -3266,7 +3266,7 @@ namespace WinFormsApp1
             {
                 // A dropped folder adds nothing, so an empty list after dropping a folder prompts
                 // for CSV files.
-                if (File.GetAttributes(fileNames[0].ToString()).HasFlag(FileAttributes.Directory))
+                if (File.GetAttributes(fileNames[0]).HasFlag(FileAttributes.Directory))
                 {
                     MessageBox.Show("CSVファイルをDropしてください");
                 }
