@@ -2106,12 +2106,12 @@ namespace WinFormsApp1
         }
 
         /// <summary>
-        /// Unknown names give 0, which is BorderStyle.None.
+        /// Unknown names give BorderStyle.None.
         /// </summary>
         private static NPOI.SS.UserModel.BorderStyle getLine(string sLine)
         {
             NPOI.SS.UserModel.BorderStyle s;
-            s = 0;
+            s = NPOI.SS.UserModel.BorderStyle.None;
             switch (sLine)
             {
                 case "極細実線":
