@@ -93,7 +93,6 @@ namespace WinFormsApp1
             buttonCSVread.Refresh();
             bStop = false;
 
-            Classxml xml = new Classxml();
             Form2 Form2 = new Form2();
             Form2.DefaultFolder = this.selectedFolder;
             if (Form2.ShowDialog() == DialogResult.OK)
@@ -549,9 +548,6 @@ namespace WinFormsApp1
                                                     int[] col_uhf = new int[(this.userControlUHF.getCheckBoxes.Length + 13)];
                                                     int[] col_bs = new int[(this.userControlBS.getCheckBoxes.Length + 1)];
                                                     int[] col_cs = new int[(this.userControlCS.getCheckBoxes.Length + 1)];
-                                                    string[,] sresult = new string[19, 19];
-                                                    string[,] sresult_mer = new string[19, 19];
-                                                    string[,] sresult_ber = new string[19, 19];
                                                     int iIndex = 1;
                                                     // Checked and enabled boxes get consecutive slots 1,
                                                     // 2, 3… in checkbox order, and 0 means not selected.
@@ -769,9 +765,6 @@ namespace WinFormsApp1
                                                     int[] col_uhf = new int[(this.userControlUHF.getCheckBoxes.Length + 13)];
                                                     int[] col_bs = new int[(this.userControlBS.getCheckBoxes.Length + 1)];
                                                     int[] col_cs = new int[(this.userControlCS.getCheckBoxes.Length + 1)];
-                                                    string[,] sresult = new string[19, 19];
-                                                    string[,] sresult_mer = new string[19, 19];
-                                                    string[,] sresult_ber = new string[19, 19];
                                                     int iIndex = 1;
                                                     foreach (CheckBox chk in this.userControlUHF.getCheckBoxes)
                                                     {
@@ -945,9 +938,6 @@ namespace WinFormsApp1
                                         int[] col_uhf = new int[(this.userControlUHF.getCheckBoxes.Length + 13)];
                                         int[] col_bs = new int[(this.userControlBS.getCheckBoxes.Length + 1)];
                                         int[] col_cs = new int[(this.userControlCS.getCheckBoxes.Length + 1)];
-                                        string[,] sresult = new string[19, 19];
-                                        string[,] sresult_mer = new string[19, 19];
-                                        string[,] sresult_ber = new string[19, 19];
                                         int iIndex = 1;
                                         foreach (CheckBox chk in this.userControlUHF.getCheckBoxes)
                                         {
@@ -2201,10 +2191,6 @@ namespace WinFormsApp1
         /// </summary>
         public void ExcelWrite(string s機種, string fName, channel[] chanUHF, channel[] chanBS, channel[] chanCS)
         {
-            Classxml xml = new Classxml();
-
-            string directoryPath = Path.GetDirectoryName(this.listView1.Items[0].SubItems[1].Text)!;
-
             //集計表ファイルをコピーして、ユーザが指定したファイル名で保存
             if (File.Exists(savePath) == false)
             {
@@ -2548,10 +2534,6 @@ namespace WinFormsApp1
         /// </summary>
         public void ExcelWriteLevel(string s機種, string fName, channel[] chanUHF, channel[] chanBS, channel[] chanCS)
         {
-            Classxml xml = new Classxml();
-
-            string directoryPath = Path.GetDirectoryName(this.listView1.Items[0].SubItems[1].Text)!;
-
             //集計表ファイルをコピーして、ユーザが指定したファイル名で保存
             if (File.Exists(savePath) == false)
             {
@@ -2862,7 +2844,6 @@ namespace WinFormsApp1
         int getColOfCh(NPOI.SS.UserModel.ISheet sheet, string band, string ch)
         {
             int iCol = 4;
-            string s = getCellValue(sheet, iCol, 5);
             while (getCellValue(sheet, iCol, 5) != "")
             {
                 if (getCellValue(sheet, iCol, 5) == ch)
