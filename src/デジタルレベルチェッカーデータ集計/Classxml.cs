@@ -20,13 +20,13 @@ namespace デジタルレベルチェッカーデータ集計
             {
                 // Any failure to load or parse the file, including a missing file or folder, jumps
                 // to the catch block.
-                var shohinlist = from item in
+                var settings = from item in
                         XElement.Load(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments).ToString() + @"\maspro\レベルチェッカーのデータ集計設定.xml").Elements("settings")
                                  select item;
 
                 string val = "";
                 // Only the last settings element counts when the file holds more than one.
-                foreach (XElement data in shohinlist)
+                foreach (XElement data in settings)
                 {
                     if (data.Element(key) == null)
                     {
