@@ -21,7 +21,7 @@ namespace デジタルレベルチェッカーデータ集計
                 // Any failure to load or parse the file, including a missing file or folder, jumps
                 // to the catch block.
                 var settings = from item in
-                        XElement.Load(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments).ToString() + @"\maspro\レベルチェッカーのデータ集計設定.xml").Elements("settings")
+                        XElement.Load(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + @"\maspro\レベルチェッカーのデータ集計設定.xml").Elements("settings")
                                  select item;
 
                 string val = "";
@@ -34,7 +34,7 @@ namespace デジタルレベルチェッカーデータ集計
                     }
                     else
                     {
-                        val = data.Element(key).Value.ToString();
+                        val = data.Element(key).Value;
                     }
                 }
                 return val;
@@ -43,12 +43,12 @@ namespace デジタルレベルチェッカーデータ集計
             {
                 // The folder must exist before writeXML saves, or the save fails and shows an
                 // error box.
-                if (Directory.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments).ToString() + @"\maspro") == false)
+                if (Directory.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + @"\maspro") == false)
                 {
-                    Directory.CreateDirectory(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments).ToString() + @"\maspro");
+                    Directory.CreateDirectory(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + @"\maspro");
                 }
 
-                string defaultDir = Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments).ToString() + @"\maspro";
+                string defaultDir = Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + @"\maspro";
 
                 // Overwrites the settings file with defaults whenever reading fails, so a
                 // malformed file loses every saved value.
@@ -98,7 +98,7 @@ namespace デジタルレベルチェッカーデータ集計
                                 new System.Xml.Linq.XElement("checkBoxExcelSubTitle", checkBoxExcelSubTitle),
                                 new System.Xml.Linq.XElement("sheetSelect", sheetSelect)
                     )));
-                xdoc.Save(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments).ToString() + @"\maspro\レベルチェッカーのデータ集計設定.xml");
+                xdoc.Save(Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + @"\maspro\レベルチェッカーのデータ集計設定.xml");
             }
             catch (Exception e)
             {
